@@ -37,7 +37,7 @@ public class Test : ComponentBase
         builder.AddAttribute(1, "class", "text-center bg-blue-100");
 
         builder.OpenElement(2, "input");
-        builder.AddAttribute(3, "class", "border-4 w-1/3 rounded m-6 p-6 h-8\r\n               border-blue-300");
+        builder.AddAttribute(3, "class", "border-4 w-1/3 rounded m-6 p-6 h-8 border-blue-300");
         builder.AddAttribute(4, "placeholder", "Search by title");
         builder.AddAttribute(5, "value", BindConverter.FormatValue(SearchText));
         // The binder writes each keystroke into SearchText and re-renders, so FilteredUsers is
